@@ -337,6 +337,15 @@ namespace AOPanel
                 regenMode_comboBox.SelectedIndex = 1;
             }
             m_RefreshTrigControls.InitTrigControls();
+            GetChannelNamesList();
+            m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, m_channelNames, 0);
+            ConfigChart_X();
+            ConfigChart_Y_Series(2, m_channelAnotherNames);
+            ConfigDataView(2, m_channelAnotherNames);
+            for (int i = 0; i < m_ChannelConfig.Count; i++)
+            {
+                DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());
+            }
         }
         private void GetChannelNamesList()
         {
@@ -485,12 +494,25 @@ namespace AOPanel
         {
             m_sampParam.samplePerChan = Convert.ToInt32(textBox_samplelen.Text);
             ConfigChart_X();
+            for (int i = 0; i < m_ChannelConfig.Count; i++)
+            {
+                m_currentChannelInfo = m_ChannelConfig[i];
+                double[] dataArray;
+                GenerateWaveData(m_currentChannelInfo.waveType, m_sampParam.samplePerChan, m_currentChannelInfo.maxVal, m_currentChannelInfo.minVal, out dataArray);
+                m_currentChannelInfo.data = dataArray.ToList<double>();
+                m_ChannelConfig[i] = m_currentChannelInfo;
+                DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, dataArray);
+            }
             m_ParamChanged = true;
         }
         private void textBox_samplerate_LostFocus(object sender, EventArgs e)
         {
             m_sampParam.sampleRate = Convert.ToDouble(textBox_samplerate.Text);
             ConfigChart_X();
+            for (int i = 0; i < m_ChannelConfig.Count; i++)
+            {
+                DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());
+            }
             m_ParamChanged = true;
         }
         private void ConfigCtrl_TextChanged(object sender, EventArgs e)
@@ -809,7 +831,7 @@ namespace AOPanel
             }
             GetChannelNamesList();
             ConfigChart_Y_Series(2, m_channelAnotherNames);
-            ConfigDataView(1, m_channelAnotherNames);
+            ConfigDataView(2, m_channelAnotherNames);
             for (int i = 0; i < m_ChannelConfig.Count; i++)
             {
                 DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());
@@ -820,6 +842,11 @@ namespace AOPanel
         #region 地址栏中按钮响应
         private void add_toolStripButton_Click(object sender, EventArgs e)
         {
+            if (m_AddPhysicalFrm == null)
+            {
+                AddChannel_Delegate();
+                return;
+            }
             m_AddPhysicalFrm.ChannelType = 2;
             m_AddPhysicalFrm.UpdateControl();
             m_AddPhysicalFrm.Show();
@@ -946,7 +973,7 @@ namespace AOPanel
                 GetChannelNamesList();
                 m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, newNames, 0);
                 ConfigChart_Y_Series(2, m_channelAnotherNames);
-                ConfigDataView(1, m_channelAnotherNames);
+                ConfigDataView(2, m_channelAnotherNames);
                 for (int i = 0; i < m_ChannelConfig.Count; i++)
                 {
                     DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());
@@ -1357,7 +1384,10 @@ namespace AOPanel
                         {
                             daqTask.TaskAction.IsTaskDone(out done);
                         }
-                        tool_toolStrip.Invoke(new Action<object, EventArgs>(run_toolStripButton_ButtonClick), new object[] { null, EventArgs.Empty });
+                        if (m_sampling)
+                        {
+                            tool_toolStrip.Invoke(new Action<object, EventArgs>(run_toolStripButton_ButtonClick), new object[] { null, EventArgs.Empty });
+                        }
                         break;
                     case SampleQuantityMode.ContinuousSamples:
                         daqTask.AnalogMultiChannelWriter.WriteMultiSampleDouble(0, m_sampParam.timeout, dataArray, out sampleWritten);
@@ -1468,7 +1498,7 @@ namespace AOPanel
             {
                 run_toolStripButton_ButtonClick(this.run_toolStripButton, null);
             }
-            if (daqTask != null)
+            else if (daqTask != null)
             {
                 daqTask.TaskAction.Clear();
             }
