@@ -807,6 +807,10 @@ namespace AOPanel
             }
             GetChannelNamesList();
             ConfigChart_Y_Series(2, m_channelAnotherNames);
+            for (int i = 0; i < m_ChannelConfig.Count; i++)
+            {
+                DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());
+            }
             ConfigDataView(2, m_channelAnotherNames);
             m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, m_channelNameSelected, 0);
         }
