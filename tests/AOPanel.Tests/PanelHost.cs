@@ -176,7 +176,10 @@ namespace AOPanel.Tests
         public void Dispose()
         {
             Panel.AOPanel_PanelClosing();
-            Until(() => !Lines.Any() || Lines.Last().EndsWith(": clear") || !Lines.Any(l => l.EndsWith(": start")));
+            if (Lines.Any(l => l.EndsWith(": start")))
+            {
+                UntilCleared();
+            }
             Form.Dispose();
             Console.SetOut(m_console);
         }
