@@ -928,9 +928,9 @@ namespace AOPanel
                 m_ChannelConfig.Add(channelPara);
             }
             GetChannelNamesList();
-            m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, tempName, 0);
             ConfigChart_Y_Series(1, tempAnotherName);
             ConfigDataView(1, tempAnotherName);
+            m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, tempName, 0);
             for (int i = 0; i < m_ChannelConfig.Count; i++)
             {
                 DrawWave(i, m_sampParam.samplePerChan, m_sampParam.sampleRate, m_ChannelConfig[i].data.ToArray());

@@ -38,7 +38,7 @@ namespace CommonUtility
         }
 
         /// <summary>
-        /// 显示通道列表并选中 selectedNames 中的通道, 不通知选择变化; topIndex 行滚动到可见处
+        /// 显示通道列表并选中 selectedNames 中的通道, 再通知一次选择; topIndex 行滚动到可见处
         /// </summary>
         public void AddNewChannel(List<string> anotherNames, List<string> channelNames, List<string> devTypes, List<string> selectedNames, int topIndex)
         {
@@ -54,6 +54,7 @@ namespace CommonUtility
                 channel_listView.EnsureVisible(topIndex);
             }
             m_updating = false;
+            channel_listView_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -85,6 +85,28 @@ namespace AOPanel.Tests
         }
 
         [Fact]
+        public void After_add_or_modify_the_panel_acts_on_the_channels_the_list_selected()
+        {
+            using (PanelHost host = new PanelHost())
+            {
+                host.Select(0);
+                host.Get<ComboBox>("waveType_comboBox").SelectedIndex = 1;
+                host.ClickList("add_button");
+                Tick(ShownDialog<AddChannelToTaskForm>(), "Dev1(USB3136)/ao2");
+                Rename(host, "NEW");
+                Assert.Equal(new[] { "AO", "AO_0", "NEW" }, host.ChannelNames);
+                host.Enter(host.Get<TextBox>("maxVal_TextBox"), "4");
+                Assert.Equal(new[] { 10.0, 10.0, 4.0 }, host.Panel.AOChannelConfig.Select(c => c.maxVal));
+
+                host.Select(1);
+                host.ClickList("modify_button");
+                Tick(ShownDialog<ModifyChannelToTaskForm>(), "Dev1/ao3");
+                Rename(host, "MOVED");
+                Assert.Equal(new[] { "AO", "MOVED", "NEW" }, host.ChannelNames);
+            }
+        }
+
+        [Fact]
         public void Rename_one_refuses_a_name_in_use_and_numbers_several()
         {
             using (PanelHost host = new PanelHost())
