@@ -1400,7 +1400,7 @@ namespace AOPanel
                         while (m_sampling && !m_ParamChanged && !m_channelChanged && !m_RefreshTrigControls.TrigParamChanged)
                         {
                             //重新写入数据
-                            if (m_sampParam.regenMode == WriteRegenMode.AllowRegeneration)
+                            if (m_sampParam.regenMode == WriteRegenMode.DoNotAllowRegeneration)
                             {
                                 daqTask.AnalogMultiChannelWriter.WriteMultiSampleDouble(0, m_sampParam.timeout, dataArray, out sampleWritten);
                             }

@@ -3,6 +3,8 @@
 // line to standard output for each channel, clock and trigger set-up, start, stop, abort and clear, and for each write
 // whose data differs from the write before. It refuses, with an ArtDAQException, a write or start on a task with no
 // channels, a value outside its channel's min..max, and any call on a cleared task (clearing again does nothing).
+// A continuous generation without regeneration outputs each written sample once: IsTaskDone reports an underflow once
+// more samples have gone out since Start than were written since the last Stop.
 // A start trigger is only recorded: the generation starts at Start as if the trigger had come.
 using System;
 using System.Collections.Generic;
@@ -33,6 +35,7 @@ namespace ArtTechnology.ArtDAQ
         internal SampleQuantityMode Mode;
         internal double Rate;
         internal int SamplesPerChan;
+        internal long Written;
 
         public DAQTask(string name)
         {
@@ -185,6 +188,7 @@ namespace ArtTechnology.ArtDAQ
             lock (m_task.Sync)
             {
                 m_task.CheckAlive();
+                m_task.Written = 0;
                 m_task.Print("stop");
             }
         }
@@ -218,6 +222,11 @@ namespace ArtTechnology.ArtDAQ
                 bool finished = m_task.Mode == SampleQuantityMode.AcquireNSamples && m_sinceStart.IsRunning
                     && m_sinceStart.Elapsed.TotalSeconds >= m_task.SamplesPerChan / m_task.Rate;
                 done = finished ? 1 : 0;
+                if (m_task.Mode == SampleQuantityMode.ContinuousSamples && m_task.AnalogMultiChannelWriter.RegenMode == WriteRegenMode.DoNotAllowRegeneration
+                    && m_sinceStart.Elapsed.TotalSeconds * m_task.Rate > m_task.Written)
+                {
+                    throw new ArtDAQException("缓冲区欠载: 不可重生成时已输出完写入的数据");
+                }
             }
         }
     }
@@ -274,6 +283,7 @@ namespace ArtTechnology.ArtDAQ
                 }
                 ranges.Add(channel.PhysicalChannel + " " + (row.Length == 0 ? "-" : row.Min() + ".." + row.Max()));
             }
+            m_task.Written += data.GetLength(1);
             if (m_lastData != null && m_lastData.Length == data.Length && m_lastData.GetLength(0) == data.GetLength(0)
                 && m_lastData.Cast<double>().SequenceEqual(data.Cast<double>()))
             {

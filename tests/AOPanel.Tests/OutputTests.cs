@@ -64,6 +64,7 @@ namespace AOPanel.Tests
             using (PanelHost host = new PanelHost())
             {
                 host.Get<ComboBox>("sampMode_comboBox").SelectedIndex = 2;
+                host.Enter(host.Get<TextBox>("textBox_samplerate"), "10000");
                 host.Run();
                 System.Threading.Thread.Sleep(300);
                 PanelHost.Pump();
