@@ -1268,7 +1268,7 @@ namespace AOPanel
                 ResetMessageInfo();
                 if (m_sampling)
                 {
-                    if (m_ParamChanged || m_channelChanged || m_RefreshTrigControls.TrigParamChanged)
+                    if (sender == null && (m_ParamChanged || m_channelChanged || m_RefreshTrigControls.TrigParamChanged))
                     {
                         m_ParamChanged = false;
                     }
@@ -1390,7 +1390,7 @@ namespace AOPanel
                         }
                         if (m_sampling)
                         {
-                            tool_toolStrip.Invoke(new Action<object, EventArgs>(run_toolStripButton_ButtonClick), new object[] { null, EventArgs.Empty });
+                            tool_toolStrip.Invoke(new Action<object, EventArgs>(run_toolStripButton_ButtonClick), new object[] { run_toolStripButton, EventArgs.Empty });
                         }
                         break;
                     case SampleQuantityMode.ContinuousSamples:

@@ -33,8 +33,10 @@ namespace AOPanel.Tests
                 host.Enter(host.Get<TextBox>("textBox_samplerate"), "4000");
                 host.Run();
                 Assert.True(host.Running);
+                host.Enter(host.Get<TextBox>("textBox_samplerate"), "2000");
                 host.UntilCleared();
                 Assert.False(host.Running);
+                Assert.Single(host.Lines, l => l.EndsWith(": start"));
                 Assert.Equal(new[] { "write 2 x 1000: Dev1/ao0 -10..10, Dev1/ao1 -10..10", "start", "stop", "clear" },
                     host.Lines.Skip(host.Lines.Length - 4).Select(l => l.Substring("ArtDAQ AOTask: ".Length)));
             }
@@ -48,6 +50,7 @@ namespace AOPanel.Tests
                 host.Get<ComboBox>("sampMode_comboBox").SelectedIndex = 1;
                 host.Enter(host.Get<TextBox>("textBox_samplerate"), "100");
                 host.Run();
+                host.Enter(host.Get<TextBox>("textBox_samplerate"), "200");
                 host.Click("run_toolStripButton");
                 host.UntilCleared();
                 host.Run();
