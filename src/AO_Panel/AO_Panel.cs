@@ -788,9 +788,10 @@ namespace AOPanel
                 else
                 {
                     int newNameIndex = -1;
+                    int suffix;
                     foreach (string AnotherName in channelOldAnotherNames)
                     {
-                        if ((AnotherName.Contains(newName + "_"))&&!((AnotherName.Substring((newName + "_").Length)).Contains("_"))&&(Convert.ToInt32(AnotherName.Substring((newName + "_").Length)) > newNameIndex))
+                        if ((AnotherName.StartsWith(newName + "_"))&&!((AnotherName.Substring((newName + "_").Length)).Contains("_"))&&int.TryParse(AnotherName.Substring((newName + "_").Length), out suffix)&&(suffix > newNameIndex))
                         {
                             newNameIndex = Convert.ToInt32(AnotherName.Substring((newName + "_").Length));
                         }

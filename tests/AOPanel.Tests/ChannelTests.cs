@@ -119,10 +119,14 @@ namespace AOPanel.Tests
                 Assert.Equal(new[] { "通道名称已存在。任务中不允许使用重复名称。" }, PanelHost.AnswerMessageBoxes(() => Rename(host, "Out")));
                 Assert.Equal(new[] { "Out", "AO_0" }, host.ChannelNames);
 
+                host.Click("add_toolStripButton");
+                Tick(ShownDialog<AddChannelToTaskForm>(), "Dev1(USB3136)/ao3");
+                host.Select(2);
+                Rename(host, "sig_x");
                 host.Select(0, 1);
                 Rename(host, "sig");
-                Assert.Equal(new[] { "sig_0", "sig_1" }, host.ChannelNames);
-                Assert.Equal(new[] { "sig_0", "sig_1" }, host.ChannelRows.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "sig_0", "sig_1", "sig_x" }, host.ChannelNames);
+                Assert.Equal(new[] { "sig_0", "sig_1", "sig_x" }, host.ChannelRows.Items.Cast<ListViewItem>().Select(i => i.Text));
             }
         }
 
