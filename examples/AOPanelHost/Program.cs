@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using AOPanel;
+using ArtTechnology.ArtDAQ;
 using CommonUtility;
 
 namespace AOPanelHost
@@ -33,7 +35,7 @@ namespace AOPanelHost
             {
                 using (FileStream stream = File.OpenRead(file))
                 {
-                    saved = (object[])new BinaryFormatter().Deserialize(stream);
+                    saved = (object[])new BinaryFormatter { Binder = new TaskFileBinder() }.Deserialize(stream);
                 }
                 channelNames = ((List<AO_ChannelConfig_Paras>)saved[0]).Select(c => c.channelName).ToList();
             }
@@ -69,6 +71,26 @@ namespace AOPanelHost
             form.Controls.Add(panel);
             form.FormClosing += (sender, e) => panel.AOPanel_PanelClosing();
             Application.Run(form);
+        }
+    }
+
+    /// <summary>
+    /// 任务文件只能还原 保存 写入的参数类型, 其他类型拒绝。
+    /// </summary>
+    sealed class TaskFileBinder : SerializationBinder
+    {
+        private static readonly Type[] Saved = { typeof(List<AO_ChannelConfig_Paras>), typeof(AO_ChannelConfig_Paras), typeof(List<double>),
+            typeof(SampParam), typeof(TriggerParam), typeof(AOVoltageUnits), typeof(TerminalConfigurationTypes), typeof(SampleQuantityMode),
+            typeof(SampleClockActiveEdge), typeof(WriteRegenMode), typeof(StartTriggerType), typeof(DigitalEdgeStartTriggerEdge) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Saved.FirstOrDefault(t => t.FullName == typeName && t.Assembly.FullName == assemblyName);
+            if (type == null)
+            {
+                throw new SerializationException("任务文件中有不允许的类型: " + typeName);
+            }
+            return type;
         }
     }
 }
