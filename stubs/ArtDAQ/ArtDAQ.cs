@@ -3,13 +3,15 @@
 // line to standard output for each channel, clock and trigger set-up, start, stop, abort and clear, and for each write
 // whose data differs from the write before. It refuses, with an ArtDAQException, a write or start on a task with no
 // channels, a value outside its channel's min..max, and any call on a cleared task (clearing again does nothing).
-// A continuous generation without regeneration outputs each written sample once: IsTaskDone reports an underflow once
-// more samples have gone out since Start than were written since the last Stop.
+// A continuous generation without regeneration outputs each written sample once: a write waits while a buffer of
+// samples per channel is still to go out, and IsTaskDone reports an underflow once more samples have gone out since
+// Start than were written since the last Stop.
 // A start trigger is only recorded: the generation starts at Start as if the trigger had come.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 
 namespace ArtTechnology.ArtDAQ
 {
@@ -214,6 +216,11 @@ namespace ArtTechnology.ArtDAQ
             }
         }
 
+        internal double SamplesOut
+        {
+            get { return m_sinceStart.IsRunning ? m_sinceStart.Elapsed.TotalSeconds * m_task.Rate : 0; }
+        }
+
         public void IsTaskDone(out int done)
         {
             lock (m_task.Sync)
@@ -223,7 +230,7 @@ namespace ArtTechnology.ArtDAQ
                     && m_sinceStart.Elapsed.TotalSeconds >= m_task.SamplesPerChan / m_task.Rate;
                 done = finished ? 1 : 0;
                 if (m_task.Mode == SampleQuantityMode.ContinuousSamples && m_task.AnalogMultiChannelWriter.RegenMode == WriteRegenMode.DoNotAllowRegeneration
-                    && m_sinceStart.Elapsed.TotalSeconds * m_task.Rate > m_task.Written)
+                    && SamplesOut > m_task.Written)
                 {
                     throw new ArtDAQException("缓冲区欠载: 不可重生成时已输出完写入的数据");
                 }
@@ -245,6 +252,11 @@ namespace ArtTechnology.ArtDAQ
 
         public void WriteMultiSampleDouble(int autoStart, double timeout, double[,] data, out int samplesWritten)
         {
+            while (m_task.Mode == SampleQuantityMode.ContinuousSamples && RegenMode == WriteRegenMode.DoNotAllowRegeneration
+                && m_task.Written - m_task.TaskAction.SamplesOut >= m_task.SamplesPerChan)
+            {
+                Thread.Sleep(1);
+            }
             lock (m_task.Sync)
             {
                 Write(data);
