@@ -43,7 +43,14 @@ namespace AOPanel.Tests
 
         public string[] Lines
         {
-            get { return m_output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries); }
+            get
+            {
+                // Console.Out wraps m_output in a writer that locks itself: read under the same lock as the run's thread writes.
+                lock (Console.Out)
+                {
+                    return m_output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                }
+            }
         }
 
         public T Get<T>(string field)
