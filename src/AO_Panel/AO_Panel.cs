@@ -793,7 +793,7 @@ namespace AOPanel
                     {
                         if ((AnotherName.StartsWith(newName + "_"))&&!((AnotherName.Substring((newName + "_").Length)).Contains("_"))&&int.TryParse(AnotherName.Substring((newName + "_").Length), out suffix)&&(suffix > newNameIndex))
                         {
-                            newNameIndex = Convert.ToInt32(AnotherName.Substring((newName + "_").Length));
+                            newNameIndex = suffix;
                         }
                     }
                     for (int i = 0; i < procNames.Count; i++)
