@@ -39,6 +39,11 @@ namespace ArtTechnology.ArtDAQ
         internal int SamplesPerChan;
         internal long Written;
 
+        internal bool OutputsEachSampleOnce
+        {
+            get { return Mode == SampleQuantityMode.ContinuousSamples && AnalogMultiChannelWriter.RegenMode == WriteRegenMode.DoNotAllowRegeneration; }
+        }
+
         public DAQTask(string name)
         {
             m_name = name;
@@ -229,8 +234,7 @@ namespace ArtTechnology.ArtDAQ
                 bool finished = m_task.Mode == SampleQuantityMode.AcquireNSamples && m_sinceStart.IsRunning
                     && m_sinceStart.Elapsed.TotalSeconds >= m_task.SamplesPerChan / m_task.Rate;
                 done = finished ? 1 : 0;
-                if (m_task.Mode == SampleQuantityMode.ContinuousSamples && m_task.AnalogMultiChannelWriter.RegenMode == WriteRegenMode.DoNotAllowRegeneration
-                    && SamplesOut > m_task.Written)
+                if (m_task.OutputsEachSampleOnce && SamplesOut > m_task.Written)
                 {
                     throw new ArtDAQException("缓冲区欠载: 不可重生成时已输出完写入的数据");
                 }
@@ -252,8 +256,7 @@ namespace ArtTechnology.ArtDAQ
 
         public void WriteMultiSampleDouble(int autoStart, double timeout, double[,] data, out int samplesWritten)
         {
-            while (m_task.Mode == SampleQuantityMode.ContinuousSamples && RegenMode == WriteRegenMode.DoNotAllowRegeneration
-                && m_task.Written - m_task.TaskAction.SamplesOut >= m_task.SamplesPerChan)
+            while (m_task.OutputsEachSampleOnce && m_task.Written - m_task.TaskAction.SamplesOut >= m_task.SamplesPerChan)
             {
                 Thread.Sleep(1);
             }
