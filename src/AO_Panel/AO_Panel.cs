@@ -690,8 +690,8 @@ namespace AOPanel
 
         public void AddChannel_Delegate()
         {
-            List<string> newDeviceList = new List<string>();
-            List<DeviceAttribute> attribute = new List<DeviceAttribute>();
+            List<string> newDeviceList;
+            List<DeviceAttribute> attribute;
             GetProDeviceNameList(out newDeviceList, out attribute);
             m_AddPhysicalFrm = new AddChannelToTaskForm(2, newDeviceList, m_channelNames, attribute);
             m_AddPhysicalFrm.AddNewChanNamesDelegate += new AddChannelToTaskForm.AddNewChannelNames(AddNewChannelNamesToList);
@@ -720,8 +720,8 @@ namespace AOPanel
                 MessageBox.Show("无可调整通道");
                 return;
             }
-            List<string> newDeviceList = new List<string>();
-            List<DeviceAttribute> attribute = new List<DeviceAttribute>();
+            List<string> newDeviceList;
+            List<DeviceAttribute> attribute;
             GetProDeviceNameList(out newDeviceList, out attribute);
             m_ModifyChanFrm = new ModifyChannelToTaskForm(2, newDeviceList, m_channelNames, attribute);
             m_ModifyChanFrm.ModifyChannelNamesDelegate += new ModifyChannelToTaskForm.ModifyChannelNames(ModifyChannelNamesToList);
@@ -779,8 +779,7 @@ namespace AOPanel
                     }
                     else
                     {
-                        AO_ChannelConfig_Paras ChanPara;
-                        ChanPara = m_ChannelConfig[procNames[0]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[procNames[0]];
                         ChanPara.channelAnotherName = newName;
                         m_ChannelConfig[procNames[0]] = ChanPara;
                     }
@@ -798,8 +797,7 @@ namespace AOPanel
                     }
                     for (int i = 0; i < procNames.Count; i++)
                     {
-                        AO_ChannelConfig_Paras ChanPara;
-                        ChanPara = m_ChannelConfig[procNames[i]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[procNames[i]];
                         ChanPara.channelAnotherName = newName + "_" + (newNameIndex + 1 + i).ToString();
                         m_ChannelConfig[procNames[i]] = ChanPara;
                     }
@@ -818,8 +816,6 @@ namespace AOPanel
 
         private void ChangeChannelSequence_Delegate(List<int> num)
         {
-            List<string> TempName = new List<string>();
-            List<string> TempAnotherName = new List<string>();
             List<AO_ChannelConfig_Paras> TempConfig = new List<AO_ChannelConfig_Paras>();
             foreach (AO_ChannelConfig_Paras ConfigPara in m_ChannelConfig)
             {
@@ -829,10 +825,7 @@ namespace AOPanel
             m_ChannelConfig.Clear();
             foreach(int i in num)
             {
-                AO_ChannelConfig_Paras ConfigPara = TempConfig[i];
-                TempName.Add(ConfigPara.channelName);
-                TempAnotherName.Add(ConfigPara.channelAnotherName);
-                m_ChannelConfig.Add(ConfigPara);
+                m_ChannelConfig.Add(TempConfig[i]);
             }
             GetChannelNamesList();
             ConfigChart_Y_Series(2, m_channelAnotherNames);
@@ -969,8 +962,7 @@ namespace AOPanel
                 {
                     for (int i = 0; i < deleteNames.Count; i++)
                     {
-                        AO_ChannelConfig_Paras ChanPara = new AO_ChannelConfig_Paras();
-                        ChanPara = m_ChannelConfig[deleteNames[i]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[deleteNames[i]];
                         ChanPara.channelName = newNames[i];
                         m_ChannelConfig[deleteNames[i]] = ChanPara;
                     }
@@ -1061,7 +1053,7 @@ namespace AOPanel
             double[] downSample = new double[samplePerChan];
             for (int i = 0; i < samplePerChan; i++)
             {
-                downSample[i] = (1.0 / sampleRate) * (double)i;
+                downSample[i] = (1.0 / sampleRate) * i;
             }
             chart1.Series[channelIndex].Points.DataBindXY(downSample, new System.Collections.IEnumerable[] { data });
         }
@@ -1109,7 +1101,7 @@ namespace AOPanel
         private void ConfigChart_X()
         {
             chart1.ChartAreas[0].AxisX.Minimum = 0;
-            chart1.ChartAreas[0].AxisX.Maximum = (double)(m_sampParam.samplePerChan - 1) / m_sampParam.sampleRate;
+            chart1.ChartAreas[0].AxisX.Maximum = (m_sampParam.samplePerChan - 1) / m_sampParam.sampleRate;
             chart1.ChartAreas[0].AxisX.Interval = (m_sampParam.samplePerChan - 1) / (m_sampParam.sampleRate * 8);
         }
        
@@ -1152,7 +1144,7 @@ namespace AOPanel
             for (int i = 0; i < m_ChannelConfig.Count; i++)
             {
                 dataGridView1.Rows[i].Cells[0].Value = m_ChannelConfig[i].channelAnotherName;
-                dataArray[i] = (double)Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value);
+                dataArray[i] = Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value);
             }
             oneDemandData = dataArray.ToList<double>();
             dataGridView1.Columns[0].ReadOnly = true;
@@ -1170,7 +1162,7 @@ namespace AOPanel
             for (int i = 0; i < m_ChannelConfig.Count; i++)
             {
                 dataGridView1.Rows[i].Cells[1].Value = singleValue_TextBox.Text;
-                dataArray[i] = (double)Convert.ToDouble(singleValue_TextBox.Text);
+                dataArray[i] = Convert.ToDouble(singleValue_TextBox.Text);
             }
             oneDemandData = dataArray.ToList<double>();
         }
@@ -1202,7 +1194,7 @@ namespace AOPanel
                 }
                 m_currentChannelInfo = m_ChannelConfig[m_channelID];
                 m_currentChannelInfo.minVal = Convert.ToDouble(minVal_TextBox.Text);
-                double[] dataArray = m_currentChannelInfo.data.ToArray();
+                double[] dataArray;
                 GenerateWaveData(m_ChannelConfig[m_channelID].waveType, m_sampParam.samplePerChan, m_ChannelConfig[m_channelID].maxVal, m_currentChannelInfo.minVal, out dataArray);
                 m_currentChannelInfo.data = dataArray.ToList<double>();
                 m_ChannelConfig[m_channelID] = m_currentChannelInfo;
@@ -1227,7 +1219,7 @@ namespace AOPanel
                 }
                 m_currentChannelInfo = m_ChannelConfig[m_channelID];
                 m_currentChannelInfo.maxVal = Convert.ToDouble(maxVal_TextBox.Text);
-                double[] dataArray = m_currentChannelInfo.data.ToArray();
+                double[] dataArray;
                 GenerateWaveData(m_ChannelConfig[m_channelID].waveType, m_sampParam.samplePerChan, m_currentChannelInfo.maxVal, m_ChannelConfig[m_channelID].minVal, out dataArray);
                 m_currentChannelInfo.data = dataArray.ToList<double>();
                 m_ChannelConfig[m_channelID] = m_currentChannelInfo;
@@ -1253,7 +1245,7 @@ namespace AOPanel
                 }
                 m_currentChannelInfo = m_ChannelConfig[m_channelID];
                 m_currentChannelInfo.waveType = Convert.ToUInt32(waveType_comboBox.SelectedIndex);
-                double[] dataArray = m_currentChannelInfo.data.ToArray();
+                double[] dataArray;
                 GenerateWaveData(m_currentChannelInfo.waveType, m_sampParam.samplePerChan, m_ChannelConfig[m_channelID].maxVal, m_ChannelConfig[m_channelID].minVal, out dataArray);
                 m_currentChannelInfo.data = dataArray.ToList<double>();
                 m_ChannelConfig[m_channelID] = m_currentChannelInfo;
@@ -1370,7 +1362,7 @@ namespace AOPanel
                     {
                         for (int j = 0; j < m_sampParam.samplePerChan; j++)
                         {
-                            dataArray[i, j] = m_ChannelConfig[i].data.ToArray()[j];
+                            dataArray[i, j] = m_ChannelConfig[i].data[j];
                         }
                     }
                 }
@@ -1464,7 +1456,7 @@ namespace AOPanel
                     double[] dataArray = new double[m_ChannelConfig.Count];
                     for (int i = 0; i < m_ChannelConfig.Count; i++)
                     {
-                        dataArray[i] = (double)Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value);
+                        dataArray[i] = Convert.ToDouble(dataGridView1.Rows[i].Cells[1].Value);
                     }
                     oneDemandData = dataArray.ToList<double>();
                 }
