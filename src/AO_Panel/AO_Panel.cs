@@ -578,7 +578,7 @@ namespace AOPanel
                     changeAllData_button.Visible = false;
                     break;
                 default:
-                    m_sampParam.sampleMode = (SampleQuantityMode)0;
+                    m_sampParam.sampleMode = SampleQuantityMode.OneSample;
                     chart1.Visible = false;
                     waveType_comboBox.Visible = false;
                     dataGridView1.Visible = true;
