@@ -416,12 +416,12 @@ namespace AOPanel
                 m_currentChannelInfo.maxVal = 10;
                 m_currentChannelInfo.minVal = -10;
            
-                string[] m_TerminalConfig = { "单端", "非参考单端", "差分", "伪差分" };
-                for (int j1 = 0; j1 < m_TerminalConfig.Length; j1++)
+                string[] terminalConfigs = { "单端", "非参考单端", "差分", "伪差分" };
+                for (int j1 = 0; j1 < terminalConfigs.Length; j1++)
                 {
                     if ((m_deviceAttribute[m_deviceID].nTermCfg[0] & (1 << j1)) == (1 << j1))
                     {
-                        terminalCfg_comboBox.Items.Add(m_TerminalConfig[j1]);
+                        terminalCfg_comboBox.Items.Add(terminalConfigs[j1]);
                     }
                 }
                 terminalCfg_comboBox.SelectedIndex = 0;
@@ -436,12 +436,12 @@ namespace AOPanel
             //初始化采样模式
             sampMode_comboBox.Items.Clear();
             sampMode_comboBox.Items.Add("1采样(按要求)");
-            string[] m_SampleMode = { "N采样", "连续采样" };
-            for (int j1 = 0; j1 < m_SampleMode.Length; j1++)
+            string[] sampleModes = { "N采样", "连续采样" };
+            for (int j1 = 0; j1 < sampleModes.Length; j1++)
             {
                 if ((m_deviceAttribute[m_deviceID].nSampleMode[1] & (1 << j1)) == (1 << j1))
                 {
-                    sampMode_comboBox.Items.Add(m_SampleMode[j1]);
+                    sampMode_comboBox.Items.Add(sampleModes[j1]);
                 }
             }
             sampMode_comboBox.SelectedIndex = 0;
@@ -459,10 +459,10 @@ namespace AOPanel
         }
         private void RefreshClockSource()
         {
-            int[] i1 = { 0, 5, 7, 11 };
+            int[] termBits = { 0, 5, 7, 11 };
             for (int j = 0; j < 4; j++)
             {
-                if (((m_deviceAttribute[m_deviceID].nSupportTerm & (1 << i1[j])) == (1 << i1[j])))
+                if (((m_deviceAttribute[m_deviceID].nSupportTerm & (1 << termBits[j])) == (1 << termBits[j])))
                 {
                     switch (j)
                     {
@@ -755,7 +755,7 @@ namespace AOPanel
         {
             GetChannelNamesList();
             List<string> channelOldAnotherNames = m_channelAnotherNames;
-            List<int> procNames = new List<int>();
+            List<int> renameIndexes = new List<int>();
             if (m_channelNameSelected.Count > 0)
             {
                 foreach (string chanName in m_channelNameSelected)
@@ -765,7 +765,7 @@ namespace AOPanel
                         if (m_ChannelConfig[j].channelName == chanName)
                         {
                             channelOldAnotherNames.Remove(m_ChannelConfig[j].channelAnotherName);
-                            procNames.Add(j);
+                            renameIndexes.Add(j);
                             break;
                         }
                     }
@@ -779,9 +779,9 @@ namespace AOPanel
                     }
                     else
                     {
-                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[procNames[0]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[renameIndexes[0]];
                         ChanPara.channelAnotherName = newName;
-                        m_ChannelConfig[procNames[0]] = ChanPara;
+                        m_ChannelConfig[renameIndexes[0]] = ChanPara;
                     }
                 }
                 else
@@ -795,11 +795,11 @@ namespace AOPanel
                             newNameIndex = suffix;
                         }
                     }
-                    for (int i = 0; i < procNames.Count; i++)
+                    for (int i = 0; i < renameIndexes.Count; i++)
                     {
-                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[procNames[i]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[renameIndexes[i]];
                         ChanPara.channelAnotherName = newName + "_" + (newNameIndex + 1 + i).ToString();
-                        m_ChannelConfig[procNames[i]] = ChanPara;
+                        m_ChannelConfig[renameIndexes[i]] = ChanPara;
                     }
 
                 }
@@ -814,7 +814,7 @@ namespace AOPanel
             m_ChanOperationFrm.AddNewChannel(m_channelAnotherNames, m_channelNames, m_DevType, m_channelNameSelected, 0);
         }
 
-        private void ChangeChannelSequence_Delegate(List<int> num)
+        private void ChangeChannelSequence_Delegate(List<int> oldIndexes)
         {
             List<AO_ChannelConfig_Paras> TempConfig = new List<AO_ChannelConfig_Paras>();
             foreach (AO_ChannelConfig_Paras ConfigPara in m_ChannelConfig)
@@ -823,7 +823,7 @@ namespace AOPanel
             }
 
             m_ChannelConfig.Clear();
-            foreach(int i in num)
+            foreach(int i in oldIndexes)
             {
                 m_ChannelConfig.Add(TempConfig[i]);
             }
@@ -859,25 +859,25 @@ namespace AOPanel
         private bool IsAddNewDevice(int mode, List<string> newNames)
         {
             bool bAddDev = false;
-            List<string> oldDevList = new List<string>();
+            List<string> deviceList = new List<string>();
             foreach (string chanelName in newNames)
             {
                 if (mode == 0)
                 {
-                    if (!oldDevList.Contains(chanelName.Substring(0, chanelName.IndexOf("("))))
+                    if (!deviceList.Contains(chanelName.Substring(0, chanelName.IndexOf("("))))
                     {
-                        oldDevList.Add(chanelName.Substring(0, chanelName.IndexOf("(")));
+                        deviceList.Add(chanelName.Substring(0, chanelName.IndexOf("(")));
                     }
                 }
                 else
                 {
-                    if (!oldDevList.Contains(chanelName.Substring(0, chanelName.IndexOf("/"))))
+                    if (!deviceList.Contains(chanelName.Substring(0, chanelName.IndexOf("/"))))
                     {
-                        oldDevList.Add(chanelName.Substring(0, chanelName.IndexOf("/")));
+                        deviceList.Add(chanelName.Substring(0, chanelName.IndexOf("/")));
                     }
                 }
             }
-            if (oldDevList.Count > 1)
+            if (deviceList.Count > 1)
             {
                 MessageBox.Show("不支持多板卡任务创建");
                 bAddDev = true;
@@ -946,25 +946,25 @@ namespace AOPanel
                 {
                     return;
                 }
-                List<int> deleteNames = new List<int>();
+                List<int> modifyIndexes = new List<int>();
                 for (int i = 0; i < oldNames.Count; i++)
                 {
                     for (int j = 0; j < m_ChannelConfig.Count; j++)
                     {
                         if (oldNames[i] == m_ChannelConfig[j].channelName)
                         {
-                            deleteNames.Add(j);
+                            modifyIndexes.Add(j);
                             break;
                         }
                     }
                 }
-                if (deleteNames != null)
+                if (modifyIndexes != null)
                 {
-                    for (int i = 0; i < deleteNames.Count; i++)
+                    for (int i = 0; i < modifyIndexes.Count; i++)
                     {
-                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[deleteNames[i]];
+                        AO_ChannelConfig_Paras ChanPara = m_ChannelConfig[modifyIndexes[i]];
                         ChanPara.channelName = newNames[i];
-                        m_ChannelConfig[deleteNames[i]] = ChanPara;
+                        m_ChannelConfig[modifyIndexes[i]] = ChanPara;
                     }
                 }
                 GetChannelNamesList();
@@ -1050,12 +1050,12 @@ namespace AOPanel
 
         private void DrawWave(int channelIndex, int samplePerChan, double sampleRate, double[] data)
         {
-            double[] downSample = new double[samplePerChan];
+            double[] sampleTimes = new double[samplePerChan];
             for (int i = 0; i < samplePerChan; i++)
             {
-                downSample[i] = (1.0 / sampleRate) * i;
+                sampleTimes[i] = (1.0 / sampleRate) * i;
             }
-            chart1.Series[channelIndex].Points.DataBindXY(downSample, new System.Collections.IEnumerable[] { data });
+            chart1.Series[channelIndex].Points.DataBindXY(sampleTimes, new System.Collections.IEnumerable[] { data });
         }
         #endregion
 
@@ -1525,17 +1525,17 @@ namespace AOPanel
                 attribute = m_deviceAttribute;
                 return;
             }
-            int m_TempID = 0;
+            int deviceIndex = 0;
             for (int i = 0; i < m_deviceNames.Count; i++)
             {
                 if (m_deviceNames[i].Substring(0, m_deviceNames[i].IndexOf("(")) == m_channelNames[0].Substring(0, m_channelNames[0].IndexOf("/")))
                 {
-                    m_TempID = i;
+                    deviceIndex = i;
                     break;
                 }
             }
-            newDeviceList.Add(m_deviceNames[m_TempID]);
-            attribute.Add(m_deviceAttribute[m_TempID]);
+            newDeviceList.Add(m_deviceNames[deviceIndex]);
+            attribute.Add(m_deviceAttribute[deviceIndex]);
         }
         #endregion
 
